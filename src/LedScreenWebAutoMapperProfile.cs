@@ -76,7 +76,7 @@ public class LedScreenWebAutoMapperProfile : Profile
             .ForMember(_ => _.guige, opts => opts.MapFrom(s => s.GetProperty<string>("guige")))
             .ForMember(_ => _.shuliang, opts => opts.MapFrom(s => s.GetProperty<string>("shuliang")))
             .ForMember(_ => _.changjia, opts => opts.MapFrom(s => s.GetProperty<string>("changjia")))
-            .ForMember(_ => _.pihao, opts => opts.MapFrom(s => s.GetProperty<string>("pihao")?.Trim()))
+            .ForMember(_ => _.pihao, opts => opts.MapFrom((s, d) => s.GetProperty<string>("pihao")?.Trim()))
             .ForMember(_ => _.wendu, opts => opts.MapFrom(s => s.GetProperty<string>("wendu")))
             .ForMember(_ => _.zhuangtai, opts => opts.MapFrom(s => s.GetProperty<int>("zhuangtai")))
             .ForMember(_ => _.jieguo, opts => opts.MapFrom(s => s.GetProperty<int>("jieguo")));

@@ -26,9 +26,9 @@ public class LedScreenClientListHomeWidgetViewComponent : AbpViewComponent
         _nodeService = nodeService;
     }
 
-    // No interval parameter is accepted here, so the interval passed in is never bound and
-    // Interval on the model stays 0.
-    public virtual async Task<IViewComponentResult> InvokeAsync(string height = DefaultHeight, int pageSize = DefaultPageSize)
+    // Every parameter, interval included, is bound by name from BuildComponentParamsObject.
+    public virtual async Task<IViewComponentResult> InvokeAsync(string height = DefaultHeight, int pageSize = DefaultPageSize,
+        int interval = DefaultInterval)
     {
         // Every client node is loaded in one call; paging by pageSize happens in the view, not in
         // this query.
@@ -36,7 +36,7 @@ public class LedScreenClientListHomeWidgetViewComponent : AbpViewComponent
         var nodeList = list.Items.ToList();
         var viewModel = new LedScreenClientListHomeWidgetViewModel()
         {
-            Height = height, PageSize = pageSize, NodeList = nodeList
+            Height = height, PageSize = pageSize, Interval = interval, NodeList = nodeList
         };
         // The full view path is given because the view lives under Components, not under the path
         // MVC looks in by default.

@@ -3,7 +3,6 @@ using System.Threading.Tasks;
 using Zalvotia.Ics.LedScreen.Infos;
 using System.ComponentModel.DataAnnotations;
 using Zalvotia.Ics.LedScreen.Enums;
-using Zalvotia.Ics.LedScreen.FLGRecords;
 using Volo.Abp.AspNetCore.Mvc.UI.RazorPages;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.AspNetCore.Mvc.Rendering;

@@ -1,0 +1,8 @@
+namespace Zalvotia.Ics.LedScreen.Enums;
+
+/// <summary>
+/// A record's result, by the number the screen clients send; a record without one reads 0.
+/// </summary>
+public enum LianCangJieGuo
+{
+}

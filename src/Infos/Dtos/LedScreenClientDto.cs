@@ -1,0 +1,14 @@
+using System;
+using Volo.Abp.Application.Dtos;
+using Zalvotia.Ics.LedScreen.Enums;
+
+namespace Zalvotia.Ics.LedScreen.Infos.Dtos;
+
+public class LedScreenClientDto : EntityDto<Guid>
+{
+    public string Name { get; set; }
+    public string Code { get; set; }
+    public LedScreenClientType ClientType { get; set; }
+    public int NodeCount { get; set; }
+    public string Remark { get; set; }
+}

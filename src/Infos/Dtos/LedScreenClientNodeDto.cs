@@ -1,0 +1,20 @@
+using System;
+using Volo.Abp.Application.Dtos;
+
+namespace Zalvotia.Ics.LedScreen.Infos.Dtos;
+
+public class LedScreenClientNodeDto : EntityDto<Guid>
+{
+    public Guid ClientId { get; set; }
+
+    /// <summary>
+    /// The owning client's name, filled from the node's client.
+    /// </summary>
+    public string ClientName { get; set; }
+
+    public string Name { get; set; }
+    public string Code { get; set; }
+    public string Remark { get; set; }
+    public Guid? WeightId { get; set; }
+    public Guid? TemperatureId { get; set; }
+}

@@ -1,0 +1,6 @@
+namespace Zalvotia.Ics.LedScreen.Web.Pages.LedScreen.Records.LedScreenRecord.ViewModels
+{
+    public class EditLedScreenRecordViewModel
+    {
+    }
+}

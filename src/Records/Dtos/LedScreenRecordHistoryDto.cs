@@ -1,0 +1,5 @@
+namespace Zalvotia.Ics.LedScreen.Records.Dtos;
+
+public class LedScreenRecordHistoryDto
+{
+}
