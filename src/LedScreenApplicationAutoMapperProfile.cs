@@ -7,8 +7,7 @@ using Zalvotia.Ics.LedScreen.Records.Dtos;
 namespace Zalvotia.Ics.LedScreen;
 
 /// <summary>
-/// Maps the entities to their DTOs and the input DTOs to the entities. ClientName and NodeName are
-/// read from the Client and Node navigations.
+/// ClientName and NodeName are read from the Client and Node navigations.
 /// </summary>
 public class LedScreenApplicationAutoMapperProfile : Profile
 {

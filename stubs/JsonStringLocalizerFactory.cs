@@ -18,7 +18,7 @@ public class JsonStringLocalizerFactory : IStringLocalizerFactory, ISingletonDep
 
     public IStringLocalizer Create(Type resourceSource) => _localizers.GetOrAdd(resourceSource.Assembly, Load);
 
-    public IStringLocalizer Create(string baseName, string location) => Create(Type.GetType(baseName + ", " + location));
+    public IStringLocalizer Create(string baseName, string location) => _localizers.GetOrAdd(Assembly.Load(location), Load);
 
     private static JsonStringLocalizer Load(Assembly assembly)
     {

@@ -29,9 +29,6 @@ namespace Volo.Abp.AspNetCore.Mvc.UI.RazorPages
 
 namespace Volo.Abp.AspNetCore.Mvc.UI.Widgets
 {
-    /// <summary>
-    /// The script and style files a page adds where it shows the widget.
-    /// </summary>
     [AttributeUsage(AttributeTargets.Class)]
     public class WidgetAttribute : Attribute
     {
@@ -45,32 +42,25 @@ namespace Volo.Abp.AspNetCore.Mvc.UI.Bootstrap.TagHelpers.Form
 {
     public enum AbpFormControlSize
     {
-        Default,
         Small
     }
 
     [AttributeUsage(AttributeTargets.Property)]
     public class FormControlSizeAttribute : Attribute
     {
-        public AbpFormControlSize Size { get; }
-
         public FormControlSizeAttribute(AbpFormControlSize size)
         {
-            Size = size;
         }
     }
 
     /// <summary>
-    /// Names the page model property that holds the choices for this property.
+    /// Names the page model property that holds the choices; the views name it in asp-items.
     /// </summary>
     [AttributeUsage(AttributeTargets.Property)]
     public class SelectItemsAttribute : Attribute
     {
-        public string ItemsListPropertyName { get; }
-
         public SelectItemsAttribute(string itemsListPropertyName)
         {
-            ItemsListPropertyName = itemsListPropertyName;
         }
     }
 

@@ -2,9 +2,6 @@ using System;
 
 namespace Zalvotia.Ics.LedScreen.Clients;
 
-/// <summary>
-/// A node of a screen client, optionally linked to a weight sensor and a temperature sensor.
-/// </summary>
 public class LedScreenClientNode
 {
     public Guid Id { get; set; }

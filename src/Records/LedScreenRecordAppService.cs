@@ -22,13 +22,10 @@ public class LedScreenRecordAppService : ILedScreenRecordAppService, ITransientD
         _objectMapper = objectMapper;
     }
 
-    public async Task<LedScreenRecordDto> CreateAsync(CreateLedScreenRecordDto input)
+    public async Task CreateAsync(CreateLedScreenRecordDto input)
     {
-        var record = _objectMapper.Map<CreateLedScreenRecordDto, LedScreenRecord>(input);
-        _dbContext.Records.Add(record);
+        _dbContext.Records.Add(_objectMapper.Map<CreateLedScreenRecordDto, LedScreenRecord>(input));
         await _dbContext.SaveChangesAsync();
-        await _dbContext.Entry(record).Reference(r => r.Node).LoadAsync();
-        return _objectMapper.Map<LedScreenRecord, LedScreenRecordDto>(record);
     }
 
     public async Task<ListResultDto<LedScreenRecordDto>> GetListAsync(Guid? nodeId)

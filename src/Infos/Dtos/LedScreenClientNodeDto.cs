@@ -6,12 +6,7 @@ namespace Zalvotia.Ics.LedScreen.Infos.Dtos;
 public class LedScreenClientNodeDto : EntityDto<Guid>
 {
     public Guid ClientId { get; set; }
-
-    /// <summary>
-    /// The owning client's name, filled from the node's client.
-    /// </summary>
     public string ClientName { get; set; }
-
     public string Name { get; set; }
     public string Code { get; set; }
     public string Remark { get; set; }
