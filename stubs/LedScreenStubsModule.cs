@@ -1,5 +1,5 @@
-// The module of the stand-ins: registers them (by ABP's conventions) with localization, AutoMapper
-// and the embedded client script.
+// The module of the stand-ins: registers them by ABP's conventions, with localization and the
+// embedded client script.
 using Microsoft.AspNetCore.Builder;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.FileProviders;
