@@ -67,8 +67,8 @@ namespace Zalvotia.Ics.LedScreen.Web.Pages.LedScreen.Infos.LedScreenClientNode
 
         public virtual async Task<IActionResult> OnPostAsync()
         {
-            var dtos = ObjectMapper.Map<CreateLedScreenClientNodeViewModel, CreateLedScreenClientNodeDto>(ViewModel);
-            await Service.CreateAsync(dtos);
+            var dto = ObjectMapper.Map<CreateLedScreenClientNodeViewModel, CreateLedScreenClientNodeDto>(ViewModel);
+            await Service.CreateAsync(dto);
 
             return NoContent();
         }

@@ -57,16 +57,16 @@ namespace Zalvotia.Ics.LedScreen.Web.Pages.LedScreen.Infos.LedScreenClientNode
 
             // The node is loaded after the lists are built, so the saved WeightId and
             // TemperatureId select their matching entries.
-            var c = await Service.GetAsync(Id);
-            ViewModel = ObjectMapper.Map<LedScreenClientNodeDto, EditLedScreenClientNodeViewModel>(c);
+            var dto = await Service.GetAsync(Id);
+            ViewModel = ObjectMapper.Map<LedScreenClientNodeDto, EditLedScreenClientNodeViewModel>(dto);
         }
 
         public virtual async Task<IActionResult> OnPostAsync()
         {
-            var c = ObjectMapper.Map<EditLedScreenClientNodeViewModel, UpdateLedScreenClientNodeDto>(ViewModel);
+            var dto = ObjectMapper.Map<EditLedScreenClientNodeViewModel, UpdateLedScreenClientNodeDto>(ViewModel);
             // The node id comes from the bound hidden Id, because the edit view model has no id
             // field.
-            await Service.UpdateAsync(Id, c);
+            await Service.UpdateAsync(Id, dto);
             return NoContent();
         }
     }
